@@ -2,7 +2,8 @@
 using System.Globalization;
 
 namespace Microsoft.SmallBasic.Library {
-    // The value of every variable: a text, and a number where that text reads as one.
+    // The value of every variable: a text, and a number where that text reads as one. Numbers are decimals,
+    // so they print in plain decimal form.
     public struct Primitive {
         private readonly string text;
 
@@ -16,16 +17,17 @@ namespace Microsoft.SmallBasic.Library {
         private Primitive(bool truth) : this(truth ? "True" : "False") {
         }
 
-        internal bool IsNumber => decimal.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out _);
+        internal bool TryGetNumber(out decimal number) => decimal.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out number);
 
-        internal decimal Number => decimal.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out decimal number) ? number : 0m;
+        internal decimal Number => TryGetNumber(out decimal number) ? number : 0m;
 
         public static implicit operator Primitive(string text) => new Primitive(text);
 
         public static implicit operator Primitive(double number) => new Primitive((decimal)number);
 
         public static Primitive operator +(Primitive left, Primitive right) =>
-            left.IsNumber && right.IsNumber ? new Primitive(left.Number + right.Number) : new Primitive(left.text + right.text);
+            left.TryGetNumber(out decimal leftNumber) && right.TryGetNumber(out decimal rightNumber)
+                ? new Primitive(leftNumber + rightNumber) : new Primitive(left.text + right.text);
 
         public static Primitive operator *(Primitive left, Primitive right) => new Primitive(left.Number * right.Number);
 

@@ -21,8 +21,8 @@ namespace Microsoft.SmallBasic.Library {
             string line;
             while ((line = Console.ReadLine()) != null) {
                 Primitive number = line;
-                if (number.IsNumber) {
-                    return new Primitive(number.Number);
+                if (number.TryGetNumber(out decimal value)) {
+                    return new Primitive(value);
                 }
             }
             return 0d;
